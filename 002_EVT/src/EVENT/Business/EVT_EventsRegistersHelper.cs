@@ -1,11 +1,5 @@
 using EVENT.Model;
 using TN.ComLib;
-using TN.ComLib.Exceptions;
-using TN.ComLib.BusinessTransactions;
-using TN.ComLib.Validations;
-using TN.ComLib.Entities;
-using TN.ComLib.Factory;
-using TN.ComLib.Utils;
 namespace EVENT.Business
 {
     /// <summary>
